@@ -1,0 +1,61 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Net.Mail;
+using System.Net;
+
+public partial class Default2 : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        
+    }
+    /// <summary>
+    /// Sends the form contents to the owner, then thanks the visitor and clears the fields.
+    /// </summary>
+    protected void Button1_Click(object sender, EventArgs e)
+    {
+        MailMessage Msg = new MailMessage();
+        Msg.To.Add("site.owner@mailbox.example");
+        Msg.From = new MailAddress("contact.form@mailbox.example");
+        // Subject and Body of Email
+        Msg.Subject = msgText.Text;
+        // Visitor input is HTML-encoded because the body is sent as HTML, so typed markup shows as
+        // text.
+        Msg.Body = "Sender Name: " + HttpUtility.HtmlEncode(nameText.Text)+"<br><br>Sender Email: "+ HttpUtility.HtmlEncode(emailText.Text)+ "<br><br>Phone No: "+HttpUtility.HtmlEncode(teleText.Text)+"<br><br>Message: " + HttpUtility.HtmlEncode(msgText.Text);
+        // Must stay true, or the <br> separators appear literally.
+        Msg.IsBodyHtml = true;
+        // Your mail server  - Fill your mail server id here. Ex: smtp.gmail.com
+        SmtpClient smtp = new SmtpClient();
+        smtp.Host = "smtp.gmail.com";
+        smtp.Port = 587;
+        // On port 587 SSL starts after connecting, through STARTTLS.
+        smtp.EnableSsl = true;
+        // Your mail server username and password
+        NetworkCredential NetworkCred = new NetworkCredential();
+        // provide your email id here from which you send email//
+        NetworkCred.UserName = "contact.form@mailbox.example";
+        NetworkCred.Password = "YOUR_PASSWORD";
+        smtp.Credentials = NetworkCred;
+        // If sending throws, the thanks and clearing below never run, so the visitor keeps their
+        // input.
+        smtp.Send(Msg);
+        Label1.Text = "Thanks for contacting us!!!";
+        nameText.Text = "";
+        emailText.Text = "";
+        msgText.Text = "";
+        teleText.Text = "";
+    }
+    /// <summary>
+    /// Clears the fields without sending; Label1 keeps its text.
+    /// </summary>
+    protected void Button2_Click(object sender, EventArgs e)
+    {
+        nameText.Text = "";
+        emailText.Text = "";
+        msgText.Text = "";
+        teleText.Text = "";
+    }
+}
