@@ -27,9 +27,8 @@ public partial class Default2 : System.Web.UI.Page
         Msg.Body = "Sender Name: " + HttpUtility.HtmlEncode(nameText.Text)+"<br><br>Sender Email: "+ HttpUtility.HtmlEncode(emailText.Text)+ "<br><br>Phone No: "+HttpUtility.HtmlEncode(teleText.Text)+"<br><br>Message: " + HttpUtility.HtmlEncode(msgText.Text);
         // Must stay true, or the <br> separators appear literally.
         Msg.IsBodyHtml = true;
-        // Your mail server  - Fill your mail server id here. Ex: smtp.gmail.com
+        // Your mail server: its host is set in web.config's <system.net><mailSettings>.
         SmtpClient smtp = new SmtpClient();
-        smtp.Host = "smtp.gmail.com";
         smtp.Port = 587;
         // On port 587 SSL starts after connecting, through STARTTLS.
         smtp.EnableSsl = true;
