@@ -37,7 +37,7 @@ def test_list():
 
 def post_contact(button):
     form = dict(hidden(fetch("Default2.aspx")[0]), nameText="Tom & Jerry", emailText="tom@mailbox.example",
-                teleText="555 0101", msgText="I <3 it", **{button: "x"})
+                teleText="555 0101", msgText="I <3 it\r\nbye", **{button: "x"})
     before = set(MAILDIR.glob("*"))
     page, _ = fetch("Default2.aspx", form)
     for box in ("nameText", "emailText", "teleText"):
@@ -52,9 +52,9 @@ def test_send():
     assert len(new) == 1, new
     msg = email.message_from_bytes(new[0].read_bytes(), policy=email.policy.default)
     assert (msg["From"], msg["To"], msg["Subject"], msg.get_content_type()) == (
-        "contact.form@mailbox.example", "site.owner@mailbox.example", "I <3 it", "text/html"), str(msg)
+        "contact.form@mailbox.example", "site.owner@mailbox.example", "Message from the contact form", "text/html"), str(msg)
     assert msg.get_content().strip() == ("Sender Name: Tom &amp; Jerry<br><br>Sender Email: tom@mailbox.example"
-                                 "<br><br>Phone No: 555 0101<br><br>Message: I &lt;3 it"), msg.get_content()
+                                 "<br><br>Phone No: 555 0101<br><br>Message: I &lt;3 it\nbye"), msg.get_content()
 
 
 def test_clear():
